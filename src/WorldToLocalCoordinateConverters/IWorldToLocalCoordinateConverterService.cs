@@ -1,0 +1,28 @@
+using NetTopologySuite.Geometries;
+
+namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
+{
+    /// <summary>
+    /// Converts between latitude/longitude and the rotated local metric frame. Nullable results
+    /// signal a failed conversion, and the WKT list methods return null for bad input.
+    /// </summary>
+    public interface IWorldToLocalCoordinateConverterService
+    {
+        (string, double?) GetOrigin();
+
+        (float? unityX, float? unityZ) ConvertGoogleMapToLocal(string googleMapCoordinate);
+
+        (double? googleLat, double? googleLng) ConvertLocalToWorld(float localX, float localZ);
+
+        (float? unityX, float? unityZ) ConvertWellKnowTextPointToLocal(string wktPoint);
+
+        IEnumerable<(float unityX, float unityZ)>? ConvertWellKnowTextMultiLineStringsToLocals(string wktMultiLineStrings);
+
+        IEnumerable<(float unityX, float unityZ)>? ConvertWellKnowTextMultiPolygonsToLocals(string wktMultiLineStrings);
+
+        /// <summary>
+        /// Takes an already parsed geometry; coordinates must be X = longitude and Y = latitude.
+        /// </summary>
+        IEnumerable<(float unityX, float unityZ)> ProcessGeometry(Geometry geometry);
+    }
+}
