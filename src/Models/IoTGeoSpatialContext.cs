@@ -124,4 +124,60 @@ public partial class IoTGeoSpatialContext : DbContext
 
     public virtual DbSet<YrdMapHistory> YrdMapHistories { get; set; }
 
+    protected override void OnModelCreating(ModelBuilder modelBuilder)
+    {
+        modelBuilder.HasPostgresExtension("postgis");
+
+        modelBuilder.Entity<TmlMap>().HasKey(e => e.TmlTmlId);
+        modelBuilder.Entity<AprMap>().HasKey(e => e.AprAprId);
+        modelBuilder.Entity<BetMap>().HasKey(e => e.BetBetId);
+        modelBuilder.Entity<BitMap>().HasKey(e => e.BitBitId);
+        modelBuilder.Entity<BkMap>().HasKey(e => e.BkBkId);
+        modelBuilder.Entity<BldMap>().HasKey(e => e.BldBldId);
+        modelBuilder.Entity<FenMap>().HasKey(e => e.FenFenId);
+        modelBuilder.Entity<GatMap>().HasKey(e => e.GatGatId);
+        modelBuilder.Entity<GfcMap>().HasKey(e => e.GfcGfcId);
+        modelBuilder.Entity<HtlMap>().HasKey(e => e.HtlHtlId);
+        modelBuilder.Entity<LegMap>().HasKey(e => e.LegLegId);
+        modelBuilder.Entity<LtpMap>().HasKey(e => e.LtpLtpId);
+        modelBuilder.Entity<PrkMap>().HasKey(e => e.PrkPrkId);
+        modelBuilder.Entity<RalMap>().HasKey(e => e.RalRalId);
+        modelBuilder.Entity<RclMap>().HasKey(e => e.RclRclId);
+        modelBuilder.Entity<RfiMap>().HasKey(e => e.RfiRfiId);
+        modelBuilder.Entity<RpgMap>().HasKey(e => e.RpgRpgId);
+        modelBuilder.Entity<YrdMap>().HasKey(e => e.YrdYrdId);
+        // A bay is keyed by its block id, then its bay id.
+        modelBuilder.Entity<BayMap>().HasKey(e => new { e.BayBkId, e.BayBayId });
+        modelBuilder.Entity<BkMapBackup>().HasKey(e => e.BkBkId);
+        modelBuilder.Entity<LegMapBackup>().HasKey(e => e.LegLegId);
+        modelBuilder.Entity<CogGrp>().HasKey(e => e.CogCogId);
+        modelBuilder.Entity<CovVal>().HasKey(e => e.CovCovId);
+        modelBuilder.Entity<GcoTbl>().HasKey(e => e.GcoGcoId);
+        modelBuilder.Entity<GfcCalibrationMap>().HasKey(e => e.GcmGcmId);
+
+        modelBuilder.Entity<TmlMapHistory>().HasKey(e => e.TmlHisId);
+        modelBuilder.Entity<AprMapHistory>().HasKey(e => e.AprHisId);
+        modelBuilder.Entity<BetMapHistory>().HasKey(e => e.BetHisId);
+        modelBuilder.Entity<BitMapHistory>().HasKey(e => e.BitHisId);
+        modelBuilder.Entity<BkMapHistory>().HasKey(e => e.BkHisId);
+        modelBuilder.Entity<BldMapHistory>().HasKey(e => e.BldHisId);
+        modelBuilder.Entity<FenMapHistory>().HasKey(e => e.FenHisId);
+        modelBuilder.Entity<GatMapHistory>().HasKey(e => e.GatHisId);
+        modelBuilder.Entity<GfcMapHistory>().HasKey(e => e.GfcHisId);
+        modelBuilder.Entity<HtlMapHistory>().HasKey(e => e.HtlHisId);
+        modelBuilder.Entity<LegMapHistory>().HasKey(e => e.LegHisId);
+        modelBuilder.Entity<LtpMapHistory>().HasKey(e => e.LtpHisId);
+        modelBuilder.Entity<PrkMapHistory>().HasKey(e => e.PrkHisId);
+        modelBuilder.Entity<RalMapHistory>().HasKey(e => e.RalHisId);
+        modelBuilder.Entity<RclMapHistory>().HasKey(e => e.RclHisId);
+        modelBuilder.Entity<RfiMapHistory>().HasKey(e => e.RfiHisId);
+        modelBuilder.Entity<RpgMapHistory>().HasKey(e => e.RpgHisId);
+        modelBuilder.Entity<YrdMapHistory>().HasKey(e => e.YrdHisId);
+        modelBuilder.Entity<BayMapHistory>().HasKey(e => e.BayHisId);
+        modelBuilder.Entity<GcoTblHistory>().HasKey(e => e.GcoHisId);
+
+        // Foreign keys whose names the conventions do not match.
+        modelBuilder.Entity<BetMap>().HasOne(e => e.AprMap).WithMany(e => e.BetMaps).HasForeignKey(e => e.BetAprId);
+        modelBuilder.Entity<BayMap>().HasOne(e => e.BkMap).WithMany().HasForeignKey(e => e.BayBkId);
+    }
 }
