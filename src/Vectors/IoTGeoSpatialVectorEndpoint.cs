@@ -36,8 +36,7 @@ public static class IoTGeoSpatialVectorEndpoint
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/gates", ioTGeoSpatialVectorEndpointHandler.GetGatesAsync).CacheOutput("RemoveAfterOneHour");
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/geofences", ioTGeoSpatialVectorEndpointHandler.GetGeoFencesAsync).CacheOutput("RemoveAfterOneHour");
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/hinterlands", ioTGeoSpatialVectorEndpointHandler.GetHinterLandsAsync).CacheOutput("RemoveAfterOneHour");
-            // This handler accepts pageSize and pageNumber but passes null for both, so query
-            // values here only split cache entries and never page the result.
+            // Paged route; each pageSize and pageNumber pair is cached as its own entry.
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/laneedges", ioTGeoSpatialVectorEndpointHandler.GetLaneEdgesAsync).CacheOutput("RemoveAfterOneHour");
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/lanevertices", ioTGeoSpatialVectorEndpointHandler.GetLaneEdgeVerticesAsync).CacheOutput("RemoveAfterOneHour");
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/lightpoles", ioTGeoSpatialVectorEndpointHandler.GetLightPolesAsync).CacheOutput("RemoveAfterOneHour");
@@ -50,6 +49,7 @@ public static class IoTGeoSpatialVectorEndpoint
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/roadpolygons", ioTGeoSpatialVectorEndpointHandler.GetRoadPolygonsAsync).CacheOutput("RemoveAfterOneHour");
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/terminals", ioTGeoSpatialVectorEndpointHandler.GetTerminalsAsync).CacheOutput("RemoveAfterOneHour");
             _ = ioTGeoSpatialVectorEndpoints.MapGet("/yards", ioTGeoSpatialVectorEndpointHandler.GetYardsAsync).CacheOutput("RemoveAfterOneHour");
+            _ = ioTGeoSpatialVectorEndpoints.MapGet("/tablecolumns", ioTGeoSpatialVectorEndpointHandler.GetTableColumns).CacheOutput("RemoveAfterOneHour");
 
             // API for cache eviction
             _ = ioTGeoSpatialVectorEndpoints.MapPost("/z-evictcache", ioTGeoSpatialVectorEndpointHandler.PostCacheEviction);

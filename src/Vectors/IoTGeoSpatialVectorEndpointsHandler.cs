@@ -23,9 +23,6 @@ internal class IoTGeoSpatialVectorEndpointsHandler
 
     }
 
-    /// <summary>
-    /// Not mapped to any route in the shown endpoint registration.
-    /// </summary>
     public IResult GetTableColumns(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
         // The null-forgiving operator only silences the compiler; the null check on the next line
@@ -163,9 +160,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult object as the result.</returns>
     public async Task<IResult> GetLaneEdgesAsync(int? pageSize, int? pageNumber, IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        // pageSize and pageNumber are received but not forwarded, so this route always returns the
-        // full list.
-        return await HandlRequestAsync<LegMap>("LegLegId", null, null, nameof(LegMap.Geom), null, null, service, cancellationToken);
+        return await HandlRequestAsync<LegMap>("LegLegId", null, null, nameof(LegMap.Geom), pageSize, pageNumber, service, cancellationToken);
 
     }
 

@@ -59,18 +59,25 @@ namespace IoTGeoSpatial.Vectors
                 .Select(entity => new
                 {
                     primaryId = EF.Property<object?>(entity, primaryId),
-                    secondaryId = EF.Property<object?>(entity, secondaryId),
-                    name = EF.Property<string?>(entity, name),
+                    // A null column name gives a null value; EF evaluates the condition on the
+                    // captured name before it translates, so EF.Property never sees null.
+                    secondaryId = secondaryId == null ? null : EF.Property<object?>(entity, secondaryId),
+                    name = name == null ? null : EF.Property<string?>(entity, name),
                     geometry = EF.Property<Geometry>(entity, geom)
                 });
 
             // Paging applies only when both values are given; pageNumber is 1-based, so page 2 of
-            // size 50 skips 50 rows. A stable order by id and then name keeps pages deterministic.
+            // size 50 skips 50 rows. A stable order by id, secondary id and then name keeps pages
+            // deterministic; a member without a column is left out, as EF cannot order by null.
             if (pageSize.HasValue && pageNumber.HasValue)
             {
-                query = query
-                    .OrderBy(_ => EF.Property<object?>(_, primaryId))
-                    .ThenBy(_ => EF.Property<object?>(_, name))
+                var ordered = query.OrderBy(_ => _.primaryId);
+                if (secondaryId != null)
+                    ordered = ordered.ThenBy(_ => _.secondaryId);
+                if (name != null)
+                    ordered = ordered.ThenBy(_ => _.name);
+
+                query = ordered
                     .Skip((pageNumber.Value - 1) * pageSize.Value)
                     .Take(pageSize.Value);
             }
