@@ -7,7 +7,7 @@ PORT=55432
 DATA=/var/lib/postgresql/iotgeospatial
 BIN=/usr/lib/postgresql/15/bin
 
-if [ ! -f /usr/share/postgresql/15/extension/postgis.control ]; then
+if [ ! -f /usr/lib/postgresql/15/lib/postgis-3.so ]; then
     apt-get update -q
     DEBIAN_FRONTEND=noninteractive apt-get install -y -q postgresql-15-postgis-3
 fi
