@@ -43,6 +43,7 @@ public class VectorEndpointTests(HostFixture host)
         Assert.Equal(["L1", "L2"], Ids(await Get("laneedges?pageSize=2&pageNumber=1")));
         Assert.Equal(["L3"], Ids(await Get("laneedges?pageSize=2&pageNumber=2")));
         Assert.Equal(["B102"], Ids(await Get("bays?pageSize=1&pageNumber=2")));
+        Assert.Empty(Ids(await Get("lanevertices?pageSize=1&pageNumber=2")));
     }
 
     [Fact]

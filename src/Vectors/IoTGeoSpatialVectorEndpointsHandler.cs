@@ -174,7 +174,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     {
         // Vertex tables use "Id" and "TheGeom" rather than the prefixed names used by the map
         // tables.
-        return await HandlRequestAsync<LegMapVerticesPgr>("Id", null, null, nameof(LegMapVerticesPgr.TheGeom), null, null, service, cancellationToken);
+        return await HandlRequestAsync<LegMapVerticesPgr>("Id", null, null, nameof(LegMapVerticesPgr.TheGeom), pageSize, pageNumber, service, cancellationToken);
 
     }
 
