@@ -18,7 +18,10 @@ if [ ! -f "$DATA/PG_VERSION" ]; then
     chown postgres:postgres "$DATA"
     runuser -u postgres -- "$BIN/initdb" -D "$DATA" -U postgres --auth=trust >/dev/null
 fi
-if ! runuser -u postgres -- "$BIN/pg_ctl" -D "$DATA" status >/dev/null; then
+# Test the server by connecting: one left running in another network namespace still holds the
+# data directory while this 127.0.0.1 refuses, so it is stopped before the start.
+if ! pg_isready -q -h 127.0.0.1 -p $PORT; then
+    runuser -u postgres -- "$BIN/pg_ctl" -D "$DATA" -m fast stop >/dev/null 2>&1 || true
     runuser -u postgres -- "$BIN/pg_ctl" -D "$DATA" -l "$DATA/server.log" -w \
         -o "-h 127.0.0.1 -p $PORT -k /tmp" start
 fi
