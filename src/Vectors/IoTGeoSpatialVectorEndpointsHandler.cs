@@ -15,7 +15,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// route unless the literal is changed with it. Paging is applied only when the caller passes
     /// values.
     /// </summary>
-    public async Task<IResult> HandlRequestAsync<TEntity>(string primaryId, string? secondaryId, string? name, string geom, int? pageSize, int? pageNumber, IIoTGeoSpatialVectorService service,  CancellationToken token) where TEntity : class
+    public async Task<IResult> HandleRequestAsync<TEntity>(string primaryId, string? secondaryId, string? name, string geom, int? pageSize, int? pageNumber, IIoTGeoSpatialVectorService service,  CancellationToken token) where TEntity : class
     {
         IEnumerable<IoTGeoSpatialVectorResponseModel> resultRecords = await service.GetVectors<TEntity>(primaryId, secondaryId, name, geom, token, pageSize, pageNumber);
         // A null list becomes 404, while an empty list is still 200 with an empty array.
@@ -41,7 +41,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     {
         // Aprons have no secondary id or name column, so both stay null and the list is never
         // paged.
-        return await HandlRequestAsync<AprMap>("AprAprId", null, null, nameof(AprMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<AprMap>("AprAprId", null, null, nameof(AprMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -54,7 +54,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     public async Task<IResult> GetBaysAsync(int? pageSize, int? pageNumber,IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
         // Bays are identified by the block id first and the bay id second.
-        return await HandlRequestAsync<BayMap>("BayBkId", "BayBayId", null, nameof(BayMap.Geom), pageSize, pageNumber, service, cancellationToken);
+        return await HandleRequestAsync<BayMap>("BayBkId", "BayBayId", null, nameof(BayMap.Geom), pageSize, pageNumber, service, cancellationToken);
     }
 
     /// <summary>
@@ -65,7 +65,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult as the result.</returns>
     public async Task<IResult> GetBerthsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<BetMap>("BetBetId", null, null, nameof(BetMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<BetMap>("BetBetId", null, null, nameof(BetMap.Geom), null, null, service, cancellationToken);
     }
 
     /// <summary>
@@ -76,7 +76,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult as the result.</returns>
     public async Task<IResult> GetBitsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<BitMap>("BitBitId", null, null, nameof(BitMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<BitMap>("BitBitId", null, null, nameof(BitMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -88,7 +88,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A task representing the asynchronous operation, with an IResult as the result.</returns>
     public async Task<IResult> GetBlocksAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<BkMap>("BkBkId", null, null, nameof(BkMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<BkMap>("BkBkId", null, null, nameof(BkMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -101,7 +101,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     public async Task<IResult> GetBuildingsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
         // Buildings pass a name column so each response item carries a Name as well as an Id.
-        return await HandlRequestAsync<BldMap>("BldBldId", null, nameof(BldMap.BldBldNm), nameof(BldMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<BldMap>("BldBldId", null, nameof(BldMap.BldBldNm), nameof(BldMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -113,7 +113,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>An asynchronous task that returns the result of retrieving the fences.</returns>
     public async Task<IResult> GetFencesAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<FenMap>("FenFenId", null, null, nameof(FenMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<FenMap>("FenFenId", null, null, nameof(FenMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -125,7 +125,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult as the result.</returns>
     public async Task<IResult> GetGatesAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<GatMap>("GatGatId", null, null, nameof(GatMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<GatMap>("GatGatId", null, null, nameof(GatMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -137,7 +137,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>An asynchronous task that returns the result of retrieving the geo fences.</returns>
     public async Task<IResult> GetGeoFencesAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<GfcMap>("GfcGfcId", null, nameof(GfcMap.GfcGfcNm), nameof(GfcMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<GfcMap>("GfcGfcId", null, nameof(GfcMap.GfcGfcNm), nameof(GfcMap.Geom), null, null, service, cancellationToken);
     }
 
     /// <summary>
@@ -148,7 +148,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>An asynchronous task that returns the result of the operation.</returns>
     public async Task<IResult> GetHinterLandsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<HtlMap>("HtlHtlId", null, null, nameof(HtlMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<HtlMap>("HtlHtlId", null, null, nameof(HtlMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -160,7 +160,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult object as the result.</returns>
     public async Task<IResult> GetLaneEdgesAsync(int? pageSize, int? pageNumber, IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<LegMap>("LegLegId", null, null, nameof(LegMap.Geom), pageSize, pageNumber, service, cancellationToken);
+        return await HandleRequestAsync<LegMap>("LegLegId", null, null, nameof(LegMap.Geom), pageSize, pageNumber, service, cancellationToken);
 
     }
 
@@ -174,7 +174,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     {
         // Vertex tables use "Id" and "TheGeom" rather than the prefixed names used by the map
         // tables.
-        return await HandlRequestAsync<LegMapVerticesPgr>("Id", null, null, nameof(LegMapVerticesPgr.TheGeom), pageSize, pageNumber, service, cancellationToken);
+        return await HandleRequestAsync<LegMapVerticesPgr>("Id", null, null, nameof(LegMapVerticesPgr.TheGeom), pageSize, pageNumber, service, cancellationToken);
 
     }
 
@@ -186,7 +186,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult object as the result.</returns>
     public async Task<IResult> GetLightPolesAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<LtpMap>("LtpLtpId", null, null, nameof(LtpMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<LtpMap>("LtpLtpId", null, null, nameof(LtpMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -198,7 +198,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>An asynchronous task that returns the result of retrieving the parkings.</returns>
     public async Task<IResult> GetParkingsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<PrkMap>("PrkPrkId", null, null, nameof(PrkMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<PrkMap>("PrkPrkId", null, null, nameof(PrkMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -210,7 +210,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A task representing the asynchronous operation.</returns>
     public async Task<IResult> GetRailwaysAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<RalMap>("RalRalId", null, null, nameof(RalMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<RalMap>("RalRalId", null, null, nameof(RalMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -222,7 +222,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A Task representing the asynchronous operation, with an IResult object as the result.</returns>
     public async Task<IResult> GetRoadCenterLinesAsync(int? pageSize, int? pageNumber, IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<RclMap>("RclRclId", null, null, nameof(RclMap.Geom), pageSize, pageNumber, service, cancellationToken);
+        return await HandleRequestAsync<RclMap>("RclRclId", null, null, nameof(RclMap.Geom), pageSize, pageNumber, service, cancellationToken);
     }
 
     /// <summary>
@@ -234,7 +234,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     public async Task<IResult> GetRoadCenterlineVerticesAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
         // Uses the TheGeoms property, not TheGeom as on the lane vertex route.
-        return await HandlRequestAsync<RclMapVerticesPgr>("Id", null, null, nameof(RclMapVerticesPgr.TheGeoms), null, null, service, cancellationToken);
+        return await HandleRequestAsync<RclMapVerticesPgr>("Id", null, null, nameof(RclMapVerticesPgr.TheGeoms), null, null, service, cancellationToken);
     }
 
     /// <summary>
@@ -245,7 +245,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>A task representing the asynchronous operation, with an IResult as the result.</returns>
     public async Task<IResult> GetRfidsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<RfiMap>("RfiRfiId", null, null, nameof(RfiMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<RfiMap>("RfiRfiId", null, null, nameof(RfiMap.Geom), null, null, service, cancellationToken);
 
     }
 
@@ -257,7 +257,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>An asynchronous task that returns the result of retrieving road polygons.</returns>
     public async Task<IResult> GetRoadPolygonsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<RpgMap>("RpgRpgId", null, null, nameof(RpgMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<RpgMap>("RpgRpgId", null, null, nameof(RpgMap.Geom), null, null, service, cancellationToken);
     }
 
     /// <summary>
@@ -269,7 +269,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     public async Task<IResult> GetTerminalsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
         // Terminals pass a name column so each response item carries a Name.
-        return await HandlRequestAsync<TmlMap>("TmlTmlId", null, nameof(TmlMap.TmlTmlNm), nameof(TmlMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<TmlMap>("TmlTmlId", null, nameof(TmlMap.TmlTmlNm), nameof(TmlMap.Geom), null, null, service, cancellationToken);
     }
 
     /// <summary>
@@ -280,7 +280,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
     /// <returns>An asynchronous task that returns the result of the operation.</returns>
     public async Task<IResult> GetYardsAsync(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        return await HandlRequestAsync<YrdMap>("YrdYrdId", null, null, nameof(YrdMap.Geom), null, null, service, cancellationToken);
+        return await HandleRequestAsync<YrdMap>("YrdYrdId", null, null, nameof(YrdMap.Geom), null, null, service, cancellationToken);
     }
 
     /// <summary>
