@@ -20,9 +20,9 @@ internal class GeometryConverter : JsonConverter<Geometry>
         }
         if (reader.TokenType == JsonTokenType.String)
         {
-            var wkrReader = new WKTReader();
-            string wkrString = reader.GetString()!;
-            return wkrReader.Read(wkrString);
+            var wktReader = new WKTReader();
+            string wktString = reader.GetString()!;
+            return wktReader.Read(wktString);
         }
         // Any token other than null or string is rejected.
         throw new JsonException("Invalid token type for Geometry");

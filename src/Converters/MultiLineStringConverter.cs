@@ -20,11 +20,11 @@ internal class MultiLineStringConverter : JsonConverter<MultiLineString>
         }
         if (reader.TokenType == JsonTokenType.String)
         {
-            var wkrReader = new WKTReader();
-            string wkrString = reader.GetString()!;
+            var wktReader = new WKTReader();
+            string wktString = reader.GetString()!;
             // A string holding valid WKT of another geometry type yields null here, not an error,
             // because of the "as" cast.
-            return wkrReader.Read(wkrString) as MultiLineString;
+            return wktReader.Read(wktString) as MultiLineString;
         }
         // Any token other than null or string, such as an object or number, is rejected.
         throw new JsonException("Invalid token type for MultiLineString");

@@ -19,11 +19,11 @@ internal class MultiPolygonConverter : JsonConverter<MultiPolygon>
         }
         if (reader.TokenType == JsonTokenType.String)
         {
-            var wkrReader = new WKTReader();
-            string wkrString = reader.GetString()!;
+            var wktReader = new WKTReader();
+            string wktString = reader.GetString()!;
             // Valid WKT of a different shape, such as a single POLYGON, comes back as null rather
             // than throwing.
-            return wkrReader.Read(wkrString) as MultiPolygon;
+            return wktReader.Read(wktString) as MultiPolygon;
         }
         // Numbers, objects and arrays are rejected; only null or a WKT string is accepted.
         throw new JsonException("Invalid token type for MultiPolygon");

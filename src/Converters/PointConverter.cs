@@ -19,10 +19,10 @@ internal class PointConverter : JsonConverter<Point>
         }
         if (reader.TokenType == JsonTokenType.String)
         {
-            var wkrReader = new WKTReader();
-            string wkrString = reader.GetString()!;
+            var wktReader = new WKTReader();
+            string wktString = reader.GetString()!;
             // WKT that parses to a non-point geometry is returned as null by the "as" cast.
-            return wkrReader.Read(wkrString) as Point;
+            return wktReader.Read(wktString) as Point;
         }
         // A point given as a JSON object or array is not accepted.
         throw new JsonException("Invalid token type for Point");
