@@ -25,7 +25,7 @@ namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
         /// <summary>
         /// Polygon vertices are likewise flattened into one sequence.
         /// </summary>
-        IEnumerable<(float unityX, float unityZ)>? ConvertWellKnowTextMultiPolygonsToLocals(string wktMultiLineStrings);
+        IEnumerable<(float unityX, float unityZ)>? ConvertWellKnowTextMultiPolygonsToLocals(string wktMultiPolygons);
 
         /// <summary>
         /// Takes an already parsed geometry; coordinates must be X = longitude and Y = latitude.

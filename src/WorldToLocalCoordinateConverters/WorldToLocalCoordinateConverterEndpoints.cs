@@ -10,18 +10,18 @@ namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
             var mapGroup = app.MapGroup("api/geospatial-vector-converters")
                     .WithOpenApi().WithTags("GeoSpatial Vector Converters");
 
-            var group = new WorldToLocalCoordinateConverterEndpointsHandler();
+            var handler = new WorldToLocalCoordinateConverterEndpointsHandler();
 
-            mapGroup.MapGet("/origin", group.GetOrigin);
+            mapGroup.MapGet("/origin", handler.GetOrigin);
             // The coordinate arrives as one path segment, so a comma-separated "lat,lng" or WKT
             // text has to be URL-encoded by the client.
-            mapGroup.MapGet("/googlemap-to-unity-coordinate/{googleMapCoordinate}", group.GetUnityCoordinateByGoogleMap);
-            mapGroup.MapGet("/wkt-point-to-unity-coordinate/{wellKnownTextPoint}", group.GetUnityCoordinateByWktPoint);
-            mapGroup.MapGet("/wkt-multilines-to-unity-coordinates/{multiLineStrings}", group.GetUnitycoordinatesByWktMultiLineStrings);
-            mapGroup.MapGet("/wkt-multipolygons-to-unity-coordinates/{multiPolygons}", group.GetUnitycoordinatesByWktMultiPolygons);
+            mapGroup.MapGet("/googlemap-to-unity-coordinate/{googleMapCoordinate}", handler.GetUnityCoordinateByGoogleMap);
+            mapGroup.MapGet("/wkt-point-to-unity-coordinate/{wellKnownTextPoint}", handler.GetUnityCoordinateByWktPoint);
+            mapGroup.MapGet("/wkt-multilines-to-unity-coordinates/{multiLineStrings}", handler.GetUnityCoordinatesByWktMultiLineStrings);
+            mapGroup.MapGet("/wkt-multipolygons-to-unity-coordinates/{multiPolygons}", handler.GetUnityCoordinatesByWktMultiPolygons);
             // The float route parameters are bound from the path; values that do not parse fail
             // binding before the handler runs.
-            mapGroup.MapGet("/unity-to-googlemap-coordinate/{unityX}/{unityZ}", group.GetGoogleCoordinateByUnity);
+            mapGroup.MapGet("/unity-to-googlemap-coordinate/{unityX}/{unityZ}", handler.GetGoogleCoordinateByUnity);
         }
     }
 }

@@ -31,7 +31,7 @@ namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
             return TypedResults.Ok(new { unityX, unityZ });
         }
 
-        public IResult GetUnitycoordinatesByWktMultiLineStrings(string multiLineStrings, IWorldToLocalCoordinateConverterService service)
+        public IResult GetUnityCoordinatesByWktMultiLineStrings(string multiLineStrings, IWorldToLocalCoordinateConverterService service)
         {
             var multiLines = service.ConvertWellKnowTextMultiLineStringsToLocals(multiLineStrings);
             // Null means bad geometry or a parse error; an empty list still returns Ok with an
@@ -42,13 +42,13 @@ namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
             return TypedResults.Ok(multiLines?.Select(_ => new { _.unityX, _.unityZ }));
         }
 
-        public IResult GetUnitycoordinatesByWktMultiPolygons(string multiPolygons, IWorldToLocalCoordinateConverterService service)
+        public IResult GetUnityCoordinatesByWktMultiPolygons(string multiPolygons, IWorldToLocalCoordinateConverterService service)
         {
-            var multiLines = service.ConvertWellKnowTextMultiPolygonsToLocals(multiPolygons);
-            if (multiLines == null)
+            var polygonPoints = service.ConvertWellKnowTextMultiPolygonsToLocals(multiPolygons);
+            if (polygonPoints == null)
                 return TypedResults.NotFound();
 
-            return TypedResults.Ok(multiLines?.Select(_ => new { _.unityX, _.unityZ }));
+            return TypedResults.Ok(polygonPoints?.Select(_ => new { _.unityX, _.unityZ }));
         }
 
         public IResult GetGoogleCoordinateByUnity(float unityX, float unityZ, IWorldToLocalCoordinateConverterService service)
