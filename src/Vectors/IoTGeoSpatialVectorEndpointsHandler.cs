@@ -25,9 +25,7 @@ internal class IoTGeoSpatialVectorEndpointsHandler
 
     public IResult GetTableColumns(IIoTGeoSpatialVectorService service, CancellationToken cancellationToken)
     {
-        // The null-forgiving operator only silences the compiler; the null check on the next line
-        // still runs.
-        var tableColumns = service.GetTableColumns()!;
+        var tableColumns = service.GetTableColumns();
         return tableColumns is null ? Results.NotFound() : Results.Ok(tableColumns);
     }
 

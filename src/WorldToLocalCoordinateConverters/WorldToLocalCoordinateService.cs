@@ -45,9 +45,7 @@ namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
                 double latitude = double.Parse(googleMap?[0] ?? "0");
                 double longitude = double.Parse(googleMap?[1] ?? "0");
 
-                (float unityX, float unityZ) = ConvertGPSToLocal(latitude, longitude);
-
-                return (unityX, unityZ);
+                return ConvertGPSToLocal(latitude, longitude);
             }
             catch (Exception exception)
             {
@@ -92,9 +90,7 @@ namespace IoTGeoSpatial.WorldToLocalCoordinateConverters
                 double longitude = newPoint.X;
                 double latitude = newPoint.Y;
 
-                (float unityX, float unityZ) = ConvertGPSToLocal(latitude, longitude);
-
-                return (unityX, unityZ);
+                return ConvertGPSToLocal(latitude, longitude);
             }
             catch (ParseException exception)
             {
